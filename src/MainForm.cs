@@ -124,6 +124,8 @@ namespace CyviLio
                 {
                     btnPrev.Enabled = true;
                     btnBeginning.Enabled = true;
+                    btnNext.Enabled = true;
+                    btnEnd.Enabled = true;
                 }
                 TotalPages = userVerificationResponseClass.TotalPages;
 

@@ -36,6 +36,26 @@ namespace CyviLio.Tests
         }
 
         [Fact]
+        public void NextAndEndStayEnabledOnAMiddlePage()
+        {
+            MainForm form = OpenMainForm();
+            Ui.Get<ToolStripMenuItem>(form, "showAllJobsToolStripMenuItem").PerformClick();
+
+            Ui.Get<Button>(form, "btnEnd").PerformClick();
+            Assert.Equal("Page 3 of 3", Page(form));
+            Assert.False(Ui.Get<Button>(form, "btnNext").Enabled);
+
+            Ui.Get<Button>(form, "btnPrev").PerformClick();
+            Assert.Equal("Page 2 of 3", Page(form));
+            Assert.True(Ui.Get<Button>(form, "btnNext").Enabled);
+            Assert.True(Ui.Get<Button>(form, "btnEnd").Enabled);
+
+            Ui.Get<Button>(form, "btnNext").PerformClick();
+            Assert.Equal("Page 3 of 3", Page(form));
+            Assert.Equal("Showing 5 results of 45", Records(form));
+        }
+
+        [Fact]
         public void StatusAndClientFilters()
         {
             MainForm form = OpenMainForm();
