@@ -358,12 +358,14 @@ namespace CyviLio
             this.viewInvoiceToolStripMenuItem.Name = "viewInvoiceToolStripMenuItem";
             this.viewInvoiceToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.viewInvoiceToolStripMenuItem.Text = "View Invoice";
+            this.viewInvoiceToolStripMenuItem.Click += new System.EventHandler(this.btnViewInvoice_Click);
             // 
             // viewQuoteToolStripMenuItem
             // 
             this.viewQuoteToolStripMenuItem.Name = "viewQuoteToolStripMenuItem";
             this.viewQuoteToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.viewQuoteToolStripMenuItem.Text = "View Quote";
+            this.viewQuoteToolStripMenuItem.Click += new System.EventHandler(this.btnViewQuote_Click);
             // 
             // panel1
             // 

@@ -42,6 +42,7 @@ namespace CyviLio.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Close();
             Server.Stop();
+            Ui.Forget();
         }
     }
 }

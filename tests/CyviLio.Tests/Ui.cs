@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,26 +15,39 @@ namespace CyviLio.Tests
     /// </summary>
     internal static class Ui
     {
+        private static readonly List<System.Windows.Forms.Timer> Waiting = new List<System.Windows.Forms.Timer>();
+        private static Exception failure;
+
         /// <summary>
         /// Runs act on the first visible form that matches once it shows. Where none shows within
-        /// 20 seconds, the open modal windows are closed, so that the test goes on and fails.
+        /// 20 seconds, or act fails, the open modal windows are closed so that the test goes on,
+        /// and Forget raises the failure.
         /// </summary>
         public static void When(Func<Form, bool> match, Action<Form> act)
         {
             DateTime deadline = DateTime.Now.AddSeconds(20);
             var timer = new System.Windows.Forms.Timer() { Interval = 50 };
+            Waiting.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
                 Form form = open.FirstOrDefault(match);
                 if (form == null && DateTime.Now < deadline)
                     return;
+                Waiting.Remove(timer);
                 timer.Dispose();
-                if (form != null)
+                try
+                {
+                    if (form == null)
+                        throw new TimeoutException("No window showed.");
                     act(form);
-                else
+                }
+                catch (Exception error)
+                {
+                    failure = failure ?? error;
                     foreach (Form f in open.Where(f => f.Modal))
                         f.Close();
+                }
             };
             timer.Start();
         }
@@ -53,6 +67,20 @@ namespace CyviLio.Tests
                 read?.Invoke((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                 f.Close();
             });
+        }
+
+        /// <summary>
+        /// Drops what waits for a window that never showed, so that it can't act in a later test,
+        /// and raises what went wrong in an act.
+        /// </summary>
+        public static void Forget()
+        {
+            Waiting.ForEach(timer => timer.Dispose());
+            Waiting.Clear();
+            Exception e = failure;
+            failure = null;
+            if (e != null)
+                throw e;
         }
 
         public static void Until(Func<bool> done)
