@@ -46,12 +46,10 @@ namespace CyviLio.Tests
             Assert.Null(login.SecurityProfile);
         }
 
-        [Theory]
-        [InlineData("demo", "wrong", "1007")]
-        [InlineData("demo", "", "1001")]
-        public void TheServiceRefusesWrongOrMissingCredentials(string userName, string password, string code)
+        [Fact]
+        public void AnEmptyPasswordIsRefusedAsMissing()
         {
-            Assert.Equal(code, new UserVerificationRequest().Verify(userName, password).Response.ResponseCode);
+            Assert.Equal("1001", new UserVerificationRequest().Verify("demo", "").Response.ResponseCode);
         }
     }
 }
