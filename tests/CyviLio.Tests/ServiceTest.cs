@@ -33,8 +33,16 @@ namespace CyviLio.Tests
             typeof(MainForm).Assembly.GetType("CyviLio.Program").GetField("MainSecurityProfile").SetValue(null, Profile);
             var form = new MainForm(Profile);
             form.Show();
-            Ui.Until(() => Ui.Get<Label>(form, "lblPageInfo").Text.StartsWith("Page"));
+            WaitForList(form);
             return form;
+        }
+
+        /// <summary>
+        /// Waits for the main window's timer to load its first list.
+        /// </summary>
+        protected static void WaitForList(MainForm form)
+        {
+            Ui.Until(() => Ui.Get<Label>(form, "lblPageInfo").Text.StartsWith("Page"));
         }
 
         public void Dispose()

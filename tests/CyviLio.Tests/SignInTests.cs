@@ -17,7 +17,7 @@ namespace CyviLio.Tests
             });
             Ui.When<MainForm>(main =>
             {
-                Ui.Until(() => Ui.Get<Label>(main, "lblPageInfo").Text.StartsWith("Page"));
+                WaitForList(main);
                 records = Ui.Get<ToolStripStatusLabel>(main, "lblRecordCount").Text;
                 page = Ui.Get<Label>(main, "lblPageInfo").Text;
                 main.Close();
