@@ -299,7 +299,7 @@ namespace CyviLio
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
             string jobnumber = o.JobNumber;
             var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
-            urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=True", urlname, SecurityProfile.UserName, SecurityProfile.Password, jobnumber);
+            urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=True", urlname, Uri.EscapeDataString(SecurityProfile.UserName), Uri.EscapeDataString(SecurityProfile.Password), Uri.EscapeDataString(jobnumber));
             System.Net.WebClient wc = new System.Net.WebClient();
             string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_Quote.pdf", jobnumber));
             try
@@ -325,7 +325,7 @@ namespace CyviLio
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
             string jobnumber = o.JobNumber;
             var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
-            urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=False", urlname, SecurityProfile.UserName, SecurityProfile.Password, jobnumber);
+            urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=False", urlname, Uri.EscapeDataString(SecurityProfile.UserName), Uri.EscapeDataString(SecurityProfile.Password), Uri.EscapeDataString(jobnumber));
             System.Net.WebClient wc = new System.Net.WebClient();
             string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_Invoice.pdf", jobnumber));
             try

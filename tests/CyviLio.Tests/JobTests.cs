@@ -72,6 +72,12 @@ namespace CyviLio.Tests
             Assert.StartsWith("%PDF", quote);
             Assert.Contains("(Quote Q5002)", quote);
             Assert.Contains("(Invoice INV7002)", Download(form, "viewInvoiceToolStripMenuItem", "J1002_Invoice.pdf"));
+
+            // A password with characters that mean something in a query still fetches a document.
+            Ui.Get<JobService.JobData>(Server, "data").Users[0].Password = Profile.Password = "de&mo#1";
+            Row(form, "J1002").Selected = false;
+            Row(form, "J1006").Selected = true;
+            Assert.Contains("(Quote Q5006)", Download(form, "viewQuoteToolStripMenuItem", "J1006_Quote.pdf"));
         }
 
         [Fact]
