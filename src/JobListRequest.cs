@@ -96,7 +96,7 @@ namespace CyviLio
 
         private bool GetIsFinal()
         {
-            return (StatusFile[Id][0] == '*');
+            return (Id >= 0 && StatusFile[Id][0] == '*');
         }
 
     }

@@ -56,6 +56,13 @@ namespace CyviLio.Tests
         }
 
         [Fact]
+        public void AStatusNameNotInTheListIsNotFinal()
+        {
+            Assert.True(new WorkFlowStatus() { Status = "*Refused" }.IsFinal);
+            Assert.False(new WorkFlowStatus() { Status = "Refused" }.IsFinal);
+        }
+
+        [Fact]
         public void StatusAndClientFilters()
         {
             MainForm form = OpenMainForm();
