@@ -38,7 +38,8 @@ namespace CyviLio
             btnJobActive.Text = "Show Only Active Jobs";
             SearchAll = ColumnManagement.GetSearchColumnByName("FinStatus", "1");
             CurrentPage = 0;
-            cmbClient.SelectedIndex = 0;
+            if (cmbClient.Items.Count > 0)
+                cmbClient.SelectedIndex = 0;
             cmbJobStatus.SelectedIndex = 0;
         }
 
@@ -106,6 +107,10 @@ namespace CyviLio
                 JobListRequestWorkingObject.PageSize = PageSize;
                 JobListRequestWorkingObject.PageNumber = CurrentPage;
                 JobListResponse userVerificationResponseClass = JobListRequestWorkingObject.Process(this.SecurityProfile);
+                if (userVerificationResponseClass.Response.ResponseCode != "00")
+                {
+                    MessageBox.Show(userVerificationResponseClass.Response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 int fetchcount = 0;
                 if (userVerificationResponseClass.JobInfo != null)
                 {

@@ -56,6 +56,23 @@ namespace CyviLio.Tests
         }
 
         [Fact]
+        public void WhenTheServiceFailsBothTheClientListAndTheJobListSaySo()
+        {
+            string clients = null, jobs = null;
+            Ui.WhenMessage("Error", text =>
+            {
+                clients = text;
+                Ui.WhenMessage("Error", second => jobs = second);
+            });
+
+            MainForm form = OpenMainForm(() => Server.Stop());
+
+            Assert.StartsWith("96: System Malfunction", clients);
+            Assert.StartsWith("96: System Malfunction", jobs);
+            Assert.Equal("Showing 0 results of 0", Records(form));
+        }
+
+        [Fact]
         public void AStatusNameNotInTheListIsNotFinal()
         {
             Assert.True(new WorkFlowStatus() { Status = "*Refused" }.IsFinal);

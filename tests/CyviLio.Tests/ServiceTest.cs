@@ -26,12 +26,13 @@ namespace CyviLio.Tests
 
         /// <summary>
         /// The main window as Program.Main opens it after a sign-in, once its first list has
-        /// loaded.
+        /// loaded; beforeShow runs between the two.
         /// </summary>
-        protected MainForm OpenMainForm()
+        protected MainForm OpenMainForm(Action beforeShow = null)
         {
             typeof(MainForm).Assembly.GetType("CyviLio.Program").GetField("MainSecurityProfile").SetValue(null, Profile);
             var form = new MainForm(Profile);
+            beforeShow?.Invoke();
             form.Show();
             WaitForList(form);
             return form;
