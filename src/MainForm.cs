@@ -221,10 +221,10 @@ namespace CyviLio
                     }
                 }
                 listView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
-                listView1.EndUpdate();
             }
             finally
             {
+                listView1.EndUpdate();
                 this.Cursor = Cursors.Default;
             }
         }
@@ -457,19 +457,22 @@ namespace CyviLio
                     return;
                 }
                 var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
-                urlname = String.Format("{0}/json/reply/GetImage?FullSize={2}&URL={1}", urlname, obj.Images[0], FullSize);
+                urlname = String.Format("{0}/json/reply/GetImage?FullSize={2}&URL={1}", urlname, Uri.EscapeDataString(obj.Images[0]), FullSize);
                 System.Net.WebClient wc = new System.Net.WebClient();
                 string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_IMAGE.JPG", obj.JobNumber));
                 try
                 {
 
                     wc.DownloadFile(urlname, LocalFilePath);
-                    ViewImage vi = new ViewImage(Image.FromFile(LocalFilePath));
-                    if (FullSize == true)
+                    using (Image picture = Image.FromFile(LocalFilePath))
+                    using (ViewImage vi = new ViewImage(picture))
                     {
-                        vi.WindowState = FormWindowState.Maximized;
+                        if (FullSize == true)
+                        {
+                            vi.WindowState = FormWindowState.Maximized;
+                        }
+                        vi.ShowDialog();
                     }
-                    vi.ShowDialog();
                 }
                 catch (Exception ex)
                 {
@@ -728,8 +731,8 @@ namespace CyviLio
             GetNoteRequest grq = new CyviLio.GetNoteRequest();
             grq.JobNumber = o.JobNumber;
             grq.SecurityProfile = this.SecurityProfile;
-            GetNoteResponse response = grq.Process();
-            if (response !=null && response.Response.ResponseCode != "00")
+            GetNoteResponse response = grq.Process() ?? new GetNoteResponse() { Response = new Response() { ResponseCode = "96" } };
+            if (response.Response.ResponseCode != "00")
             {
                 MessageBox.Show(response.Response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -744,8 +747,8 @@ namespace CyviLio
                     sjnr.SecurityProfile = this.SecurityProfile;
                     sjnr.JobNumber = o.JobNumber;
                     sjnr.NewNote = jn.NoteText;
-                    SaveNoteResponse sjnResponse = sjnr.Process();
-                    if (sjnResponse != null && sjnResponse.Response.ResponseCode != "00")
+                    SaveNoteResponse sjnResponse = sjnr.Process() ?? new SaveNoteResponse() { Response = new Response() { ResponseCode = "96" } };
+                    if (sjnResponse.Response.ResponseCode != "00")
                     {
                         MessageBox.Show(sjnResponse.Response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
