@@ -199,8 +199,8 @@ namespace CyviLio
             "WebReject"});
             this.cmbJobStatus.Name = "cmbJobStatus";
             this.cmbJobStatus.Size = new System.Drawing.Size(121, 39);
-            this.cmbJobStatus.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
-            this.cmbJobStatus.Click += new System.EventHandler(this.toolStripComboBox1_Click);
+            this.cmbJobStatus.SelectedIndexChanged += new System.EventHandler(this.cmbJobStatus_SelectedIndexChanged);
+            this.cmbJobStatus.Click += new System.EventHandler(this.cmbJobStatus_Click);
             // 
             // toolStripButton1
             // 
@@ -395,7 +395,7 @@ namespace CyviLio
             this.btnViewNotes.TabIndex = 11;
             this.btnViewNotes.Text = "Notes";
             this.btnViewNotes.UseVisualStyleBackColor = true;
-            this.btnViewNotes.Click += new System.EventHandler(this.button1_Click);
+            this.btnViewNotes.Click += new System.EventHandler(this.btnViewNotes_Click);
             // 
             // btnViewPicture
             // 

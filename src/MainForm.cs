@@ -384,12 +384,12 @@ namespace CyviLio
             }
         }
 
-        private void toolStripComboBox1_Click(object sender, EventArgs e)
+        private void cmbJobStatus_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbJobStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbJobStatus.SelectedIndex < 1)
             {
@@ -724,7 +724,7 @@ namespace CyviLio
             LoadListView();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnViewNotes_Click(object sender, EventArgs e)
         {
             if (listView1.SelectedItems.Count == 0) return;
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
