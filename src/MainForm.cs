@@ -58,16 +58,16 @@ namespace CyviLio
             {
                 Application.DoEvents();
                 cmbClient.Items.Clear();
-                UserClientRequest UserClientRequestWorkingObject = new UserClientRequest();
-                UserClientRequestWorkingObject.SecurityProfile = this.SecurityProfile;
-                UserClientResponse userClientResponseClass = UserClientRequestWorkingObject.Verify();
-                if ((userClientResponseClass.response.ResponseCode != "00"))
+                UserClientRequest userClientRequest = new UserClientRequest();
+                userClientRequest.SecurityProfile = this.SecurityProfile;
+                UserClientResponse userClientResponse = userClientRequest.Verify();
+                if ((userClientResponse.response.ResponseCode != "00"))
                 {
-                    MessageBox.Show(userClientResponseClass.response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(userClientResponse.response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 cmbClient.Items.Add(new ClientInformation() { Name = "<ALL>", Id = 0 });
-                cmbClient.Items.AddRange(userClientResponseClass.ClientInfo);
+                cmbClient.Items.AddRange(userClientResponse.ClientInfo);
             }
             finally
             {
@@ -83,41 +83,41 @@ namespace CyviLio
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                JobListRequest JobListRequestWorkingObject = new JobListRequest();
-                List<SearchColumns> o = new List<SearchColumns>();
+                JobListRequest jobListRequest = new JobListRequest();
+                List<SearchColumns> searchBy = new List<SearchColumns>();
                 if (SearchAll != null)
                 {
-                    o.AddRange(SearchAll);
+                    searchBy.AddRange(SearchAll);
                 }
 
                 if (JobStatus != null)
                 {
-                    o.AddRange(JobStatus);
+                    searchBy.AddRange(JobStatus);
                 }
                 if (WilCardSearch != null)
                 {
-                    o.AddRange(WilCardSearch);
+                    searchBy.AddRange(WilCardSearch);
                 }
                 if (ClientSearch != null)
                 {
-                    o.AddRange(ClientSearch);
+                    searchBy.AddRange(ClientSearch);
                 }
-                JobListRequestWorkingObject.SearchBy = o.ToArray();
-                JobListRequestWorkingObject.OrderByColumns = OrderBy;
-                JobListRequestWorkingObject.PageSize = PageSize;
-                JobListRequestWorkingObject.PageNumber = CurrentPage;
-                JobListResponse userVerificationResponseClass = JobListRequestWorkingObject.Process(this.SecurityProfile);
-                if (userVerificationResponseClass.Response.ResponseCode != "00")
+                jobListRequest.SearchBy = searchBy.ToArray();
+                jobListRequest.OrderByColumns = OrderBy;
+                jobListRequest.PageSize = PageSize;
+                jobListRequest.PageNumber = CurrentPage;
+                JobListResponse jobListResponse = jobListRequest.Process(this.SecurityProfile);
+                if (jobListResponse.Response.ResponseCode != "00")
                 {
-                    MessageBox.Show(userVerificationResponseClass.Response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(jobListResponse.Response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 int fetchcount = 0;
-                if (userVerificationResponseClass.JobInfo != null)
+                if (jobListResponse.JobInfo != null)
                 {
-                    fetchcount = userVerificationResponseClass.JobInfo.Count();
+                    fetchcount = jobListResponse.JobInfo.Count();
                 }
-                lblRecordCount.Text = String.Format("Showing {0} results of {1}", fetchcount, userVerificationResponseClass.RecordCount);
-                lblPageInfo.Text = String.Format("Page {0} of {1}", userVerificationResponseClass.PageNumber + 1, userVerificationResponseClass.TotalPages);
+                lblRecordCount.Text = String.Format("Showing {0} results of {1}", fetchcount, jobListResponse.RecordCount);
+                lblPageInfo.Text = String.Format("Page {0} of {1}", jobListResponse.PageNumber + 1, jobListResponse.TotalPages);
                 if (CurrentPage == 0)
                 {
                     btnPrev.Enabled = false;
@@ -132,7 +132,7 @@ namespace CyviLio
                     btnNext.Enabled = true;
                     btnEnd.Enabled = true;
                 }
-                TotalPages = userVerificationResponseClass.TotalPages;
+                TotalPages = jobListResponse.TotalPages;
 
 
                 if (CurrentPage == TotalPages - 1)
@@ -142,7 +142,7 @@ namespace CyviLio
                 }
 
 
-                CurrentPage = userVerificationResponseClass.PageNumber;
+                CurrentPage = jobListResponse.PageNumber;
                 listView1.BeginUpdate();
                 listView1.Items.Clear();
                 listView1.Columns.Clear();
@@ -194,11 +194,11 @@ namespace CyviLio
                 colHead.Tag = "QuoteNumber";
 
 
-                if (userVerificationResponseClass.JobInfo != null)
+                if (jobListResponse.JobInfo != null)
                 {
-                    for (int i = 0; i < userVerificationResponseClass.JobInfo.Count(); i++)
+                    for (int i = 0; i < jobListResponse.JobInfo.Count(); i++)
                     {
-                        JobInformation obj = userVerificationResponseClass.JobInfo[i];
+                        JobInformation obj = jobListResponse.JobInfo[i];
                         ListViewItem listItem = new ListViewItem();
                         listItem.Tag = obj;
                         listItem.Text = obj.JobID.ToString();
@@ -612,15 +612,15 @@ namespace CyviLio
         {
             if (listView1.SelectedItems.Count == 0) return;
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
-            RefuseJob aj = new RefuseJob(o.JobNumber);
-            DialogResult dr = aj.ShowDialog();
+            RefuseJob rj = new RefuseJob(o.JobNumber);
+            DialogResult dr = rj.ShowDialog();
             if (dr == DialogResult.OK)
             {
 
                 JobPermissionRequest j = new JobPermissionRequest()
                 {
                     SecurityProfile = this.SecurityProfile,
-                    AdditionalInfo = String.Format("{0}\r\n{1}", aj.Action, aj.AdditionalInfo),
+                    AdditionalInfo = String.Format("{0}\r\n{1}", rj.Action, rj.AdditionalInfo),
                     JobNumber = o.JobNumber,
                     GoAhead = false
                 };
