@@ -55,7 +55,7 @@ namespace CyviLio
         /// Id is the position in this list, e.g. 0 is "New Job" and 3 is "*Refused"; reordering
         /// changes what every Id means.
         /// </summary>
-        private string[] StatusFile = "New Job;Quoted;Accepted;*Refused;In Progress;Awaiting Buyout;Awaiting Stock;On Hold;*Job Ready;*Order Required;Ready for Quote;*Invoiced;*Notified;Scrapped;Collected;Delivered;Closed;Financial Query;Workshop Query;WebAccept;WebReject;WebQuery".Split(';');
+        private string[] StatusNames = "New Job;Quoted;Accepted;*Refused;In Progress;Awaiting Buyout;Awaiting Stock;On Hold;*Job Ready;*Order Required;Ready for Quote;*Invoiced;*Notified;Scrapped;Collected;Delivered;Closed;Financial Query;Workshop Query;WebAccept;WebReject;WebQuery".Split(';');
        
         public string Status
         {
@@ -67,7 +67,7 @@ namespace CyviLio
             {
                 // Exact match including the '*', so "*Refused" gives 3 while "Refused" gives -1,
                 // which ToString shows as "".
-                Id = Array.FindIndex<string>(StatusFile, item => item == value);
+                Id = Array.FindIndex<string>(StatusNames, item => item == value);
             }
         }
 
@@ -83,20 +83,20 @@ namespace CyviLio
         {
             if (Id < 0)
                 return "";
-            return StatusFile[Id];
+            return StatusNames[Id];
         }
 
-        public string ToString2()
+        public string ToDisplayString()
         {
             if (Id < 0)
                 return "";
             // Display form without the final marker, e.g. "*Job Ready" becomes "Job Ready".
-            return StatusFile[Id].Trim('*').Trim();
+            return StatusNames[Id].Trim('*').Trim();
         }
 
         private bool GetIsFinal()
         {
-            return (Id >= 0 && StatusFile[Id][0] == '*');
+            return (Id >= 0 && StatusNames[Id][0] == '*');
         }
 
     }
