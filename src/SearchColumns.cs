@@ -30,7 +30,7 @@ namespace CyviLio
         /// </summary>
         public SearchColumns[] WildCardSearchColums(string SearchInfo)
         {
-            List<SearchColumns> Columns2 = new List<SearchColumns>();
+            List<SearchColumns> Matches = new List<SearchColumns>();
 
             for (int C = 0; C < Columns.Count<SearchColumns>(); C++)
             {
@@ -38,10 +38,10 @@ namespace CyviLio
                 {
                     SearchColumns Col = Columns[C].Copy();
                     Col.Value = SearchInfo;
-                    Columns2.Add(Col);
+                    Matches.Add(Col);
                 }
             }
-            return Columns2.ToArray();
+            return Matches.ToArray();
         }
 
         /// <summary>
@@ -49,17 +49,17 @@ namespace CyviLio
         /// </summary>
         public SearchColumns[] GetSearchColumnByName(string Name, string Value)
         {
-            List<SearchColumns> Columns2 = new List<SearchColumns>();
+            List<SearchColumns> Matches = new List<SearchColumns>();
             for (int C = 0; C < Columns.Count<SearchColumns>(); C++)
             {
                 if (Columns[C].ColumnDisplayName == Name)
                 {
                     SearchColumns Col = Columns[C].Copy();
                     Col.Value = Value;
-                    Columns2.Add(Col);
+                    Matches.Add(Col);
                 }
             }
-            return Columns2.ToArray();
+            return Matches.ToArray();
         }
     }
 
