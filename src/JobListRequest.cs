@@ -25,7 +25,7 @@ namespace CyviLio
         {
             this.SecurityProfile = Profile;
 
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            string Url = ConfigurationManager.AppSettings["UrlName"];
             JobListResponse R = new JobListResponse();
             R.Response = new Response();
             try

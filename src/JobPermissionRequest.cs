@@ -23,7 +23,7 @@ namespace CyviLio
         /// </summary>
         public JobPermissionResponse Process()
         {
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            string Url = ConfigurationManager.AppSettings["UrlName"];
             JobPermissionResponse R = new JobPermissionResponse();
             R.Response = new Response();
             try

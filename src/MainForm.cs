@@ -303,7 +303,7 @@ namespace CyviLio
             }
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
             string jobnumber = o.JobNumber;
-            var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            var urlname = ConfigurationManager.AppSettings["UrlName"];
             urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=True", urlname, Uri.EscapeDataString(SecurityProfile.UserName), Uri.EscapeDataString(SecurityProfile.Password), Uri.EscapeDataString(jobnumber));
             System.Net.WebClient wc = new System.Net.WebClient();
             string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_Quote.pdf", jobnumber));
@@ -329,7 +329,7 @@ namespace CyviLio
             }
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
             string jobnumber = o.JobNumber;
-            var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            var urlname = ConfigurationManager.AppSettings["UrlName"];
             urlname = String.Format("{0}/json/reply/DocDownload?Username={1}&Password={2}&JobNo={3}&IsQuote=False", urlname, Uri.EscapeDataString(SecurityProfile.UserName), Uri.EscapeDataString(SecurityProfile.Password), Uri.EscapeDataString(jobnumber));
             System.Net.WebClient wc = new System.Net.WebClient();
             string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_Invoice.pdf", jobnumber));
@@ -456,7 +456,7 @@ namespace CyviLio
                 {
                     return;
                 }
-                var urlname = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+                var urlname = ConfigurationManager.AppSettings["UrlName"];
                 urlname = String.Format("{0}/json/reply/GetImage?FullSize={2}&URL={1}", urlname, Uri.EscapeDataString(obj.Images[0]), FullSize);
                 System.Net.WebClient wc = new System.Net.WebClient();
                 string LocalFilePath = Path.Combine(GetTemporaryDirectory(), String.Format("{0}_IMAGE.JPG", obj.JobNumber));

@@ -27,7 +27,7 @@ namespace CyviLio
         public SaveNoteResponse Process()
         {
                         
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            string Url = ConfigurationManager.AppSettings["UrlName"];
             SaveNoteResponse R = new SaveNoteResponse();
             R.Response = new Response();
             try
@@ -56,7 +56,7 @@ namespace CyviLio
         public GetNoteResponse Process()
         {
             
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            string Url = ConfigurationManager.AppSettings["UrlName"];
             GetNoteResponse R = new GetNoteResponse();
             R.Response = new Response();
             try

@@ -18,7 +18,7 @@ namespace CyviLio
                 SecurityProfile = Program.MainSecurityProfile;
             }
 
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);
+            string Url = ConfigurationManager.AppSettings["UrlName"];
             // Fallback reply: any exception yields code "96" with its message instead of a throw.
             SearchbyColumnNamesResponse R = new SearchbyColumnNamesResponse();
             R.Response = new Response();

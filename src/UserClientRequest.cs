@@ -14,7 +14,7 @@ namespace CyviLio
         /// </summary>
         public UserClientResponse Verify()
         {
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]);       
+            string Url = ConfigurationManager.AppSettings["UrlName"];       
             UserClientResponse R;
                 
             try

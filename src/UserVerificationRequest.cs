@@ -22,7 +22,7 @@ namespace CyviLio
             SecurityProfile.UserName = UserName;
             SecurityProfile.Password = Password;
             
-            string Url = Convert.ToString(ConfigurationManager.AppSettings["UrlName"]); 
+            string Url = ConfigurationManager.AppSettings["UrlName"]; 
             // Fallback reply; replaced by the service result on success, and given code "96" with
             // the message when the client raises a WebServiceException.
             UserVerificationResponse R = new UserVerificationResponse();
