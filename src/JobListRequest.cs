@@ -67,7 +67,7 @@ namespace CyviLio
             {
                 // Exact match including the '*', so "*Refused" gives 3 while "Refused" gives -1,
                 // which ToString shows as "".
-                Id = Array.FindIndex<string>(StatusNames, item => item == value);
+                Id = Array.FindIndex(StatusNames, item => item == value);
             }
         }
 
@@ -75,7 +75,7 @@ namespace CyviLio
         {
             get
             {
-                return (GetIsFinal());
+                return GetIsFinal();
             }
         }
 

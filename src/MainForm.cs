@@ -61,7 +61,7 @@ namespace CyviLio
                 UserClientRequest userClientRequest = new UserClientRequest();
                 userClientRequest.SecurityProfile = this.SecurityProfile;
                 UserClientResponse userClientResponse = userClientRequest.Verify();
-                if ((userClientResponse.response.ResponseCode != "00"))
+                if (userClientResponse.response.ResponseCode != "00")
                 {
                     MessageBox.Show(userClientResponse.response.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -310,7 +310,7 @@ namespace CyviLio
             try
             {
                 wc.DownloadFile(urlname, LocalFilePath);
-                System.Diagnostics.Process.Start(LocalFilePath);
+                Process.Start(LocalFilePath);
             }
             catch (Exception ex)
             {
@@ -336,7 +336,7 @@ namespace CyviLio
             try
             {
                 wc.DownloadFile(urlname, LocalFilePath);
-                System.Diagnostics.Process.Start(LocalFilePath);
+                Process.Start(LocalFilePath);
             }
             catch (Exception ex)
             {
@@ -661,7 +661,7 @@ namespace CyviLio
 
         private void visitWebsitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.clientportal.example");
+            Process.Start("http://www.clientportal.example");
         }
 
         private void btnRequestCallBack_Click(object sender, EventArgs e)
@@ -728,7 +728,7 @@ namespace CyviLio
         {
             if (listView1.SelectedItems.Count == 0) return;
             JobInformation o = (JobInformation)listView1.SelectedItems[0].Tag;
-            GetNoteRequest grq = new CyviLio.GetNoteRequest();
+            GetNoteRequest grq = new GetNoteRequest();
             grq.JobNumber = o.JobNumber;
             grq.SecurityProfile = this.SecurityProfile;
             GetNoteResponse response = grq.Process() ?? new GetNoteResponse() { Response = new Response() { ResponseCode = "96" } };
@@ -741,9 +741,9 @@ namespace CyviLio
                 JobNotes jn = new JobNotes();
                 jn.NoteText = response.JobNote;
                 jn.ShowDialog();
-                if (jn.DialogResult == System.Windows.Forms.DialogResult.OK)
+                if (jn.DialogResult == DialogResult.OK)
                 {
-                    SaveJobNoteRequest sjnr = new CyviLio.SaveJobNoteRequest();
+                    SaveJobNoteRequest sjnr = new SaveJobNoteRequest();
                     sjnr.SecurityProfile = this.SecurityProfile;
                     sjnr.JobNumber = o.JobNumber;
                     sjnr.NewNote = jn.NoteText;

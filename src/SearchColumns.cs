@@ -21,7 +21,7 @@ namespace CyviLio
             {
                 throw new Exception(Response.Response.ToString());
             }
-            Columns = Response.Columns.ToArray<SearchColumns>();
+            Columns = Response.Columns.ToArray();
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace CyviLio
         {
             List<SearchColumns> Matches = new List<SearchColumns>();
 
-            for (int C = 0; C < Columns.Count<SearchColumns>(); C++)
+            for (int C = 0; C < Columns.Count(); C++)
             {
                 if (Columns[C].WildCardSearch)
                 {
@@ -50,7 +50,7 @@ namespace CyviLio
         public SearchColumns[] GetSearchColumnByName(string Name, string Value)
         {
             List<SearchColumns> Matches = new List<SearchColumns>();
-            for (int C = 0; C < Columns.Count<SearchColumns>(); C++)
+            for (int C = 0; C < Columns.Count(); C++)
             {
                 if (Columns[C].ColumnDisplayName == Name)
                 {

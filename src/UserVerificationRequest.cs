@@ -32,7 +32,7 @@ namespace CyviLio
                 var service = new JsonServiceClient(Url);
                 R = service.Post<UserVerificationResponse>("/json/reply/UserVerificationRequest", this);
             }
-            catch (NServiceKit.ServiceClient.Web.WebServiceException E)
+            catch (WebServiceException E)
             {
                 R.Response.ResponseCode = "96";
                 R.Response.AdditionalInformation = E.Message;
