@@ -82,7 +82,7 @@ namespace CyviLio
                 // Setting the code overwrites ResponseDescription with the table text, e.g. "1011"
                 // gives "Record not found".
                 _responsecode = value;
-                ResponseDescription = Code.GetDescription(value);
+                ResponseDescription = Codes.GetDescription(value);
             }
         }
 
@@ -93,7 +93,7 @@ namespace CyviLio
         /// Field initializers run before the constructor body, so the setter call there already
         /// finds the table.
         /// </summary>
-        ErrorCodes Code = new ErrorCodes();
+        ErrorCodes Codes = new ErrorCodes();
         string _responsecode="00";
 
         public Response()
